@@ -74,11 +74,11 @@ namespace Evmevan.Harmonograph.Controls
             if (propertiesDlg == null)
             {
                 propertiesDlg = new GraphProperties();
-                propertiesDlg.Model = view.Model;
             }
 
-            // Refreshed on every call because the view may have been resized since the dialog was
-            // built.
+            // Refreshed on every call because LoadFile may have replaced the model and the view
+            // may have been resized since the dialog was built.
+            propertiesDlg.Model = view.Model;
             propertiesDlg.WindowSize = view.Size;
 
             if (propertiesDlg.ShowDialog(this) == DialogResult.OK)
