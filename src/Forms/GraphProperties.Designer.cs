@@ -422,7 +422,7 @@ namespace Evmevan.Harmonograph.Forms
             this.flowPendulums.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.flowPendulums.Location = new System.Drawing.Point(264, 12);
             this.flowPendulums.Name = "flowPendulums";
-            this.flowPendulums.Size = new System.Drawing.Size(724, 538);
+            this.flowPendulums.Size = new System.Drawing.Size(620, 538);
             this.flowPendulums.TabIndex = 4;
             this.flowPendulums.WrapContents = false;
             // 
@@ -437,7 +437,7 @@ namespace Evmevan.Harmonograph.Forms
             // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(832, 565);
+            this.btnOK.Location = new System.Drawing.Point(728, 565);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.TabIndex = 5;
@@ -448,7 +448,7 @@ namespace Evmevan.Harmonograph.Forms
             // btnCancel
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(913, 565);
+            this.btnCancel.Location = new System.Drawing.Point(809, 565);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 6;
@@ -461,7 +461,7 @@ namespace Evmevan.Harmonograph.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(1000, 600);
+            this.ClientSize = new System.Drawing.Size(896, 600);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.lblError);
@@ -475,7 +475,7 @@ namespace Evmevan.Harmonograph.Forms
             this.MinimizeBox = false;
             this.Name = "GraphProperties";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Properties";
             this.grpTime.ResumeLayout(false);
             this.grpTime.PerformLayout();

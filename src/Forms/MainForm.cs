@@ -38,12 +38,19 @@ namespace Evmevan.Harmonograph.Forms
             try
             {
                 SelectedPanel.SaveXml(filePath);
-                documentsTabControl1.SelectedTab.Text = Path.GetFileName(filePath);
+                NameSelectedTab(filePath);
             }
             catch (Exception ex)
             {
                 MessageBox.Show(this, ex.Message, "Error Saving", MessageBoxButtons.OK);
             }
+        }
+
+        private void NameSelectedTab(string filePath)
+        {
+            documentsTabControl1.SelectedTab.Text = Path.GetFileName(filePath);
+            // A longer name widens the header, so the "+" button moves along.
+            documentsTabControl1.AdjustNewTabButton();
         }
 
         private void MainForm_Load(object sender, EventArgs e)
@@ -79,7 +86,7 @@ namespace Evmevan.Harmonograph.Forms
                 SelectedPanel.LoadFile(openFileDialog1.FileName);
                 // A file that fails to load leaves FilePath, and so the tab's name, as it was.
                 if (SelectedPanel.FilePath != null)
-                    documentsTabControl1.SelectedTab.Text = Path.GetFileName(SelectedPanel.FilePath);
+                    NameSelectedTab(SelectedPanel.FilePath);
             }
         }
 
