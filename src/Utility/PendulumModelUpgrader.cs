@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using Evmevan.Harmonograph.Models;
 
