@@ -86,8 +86,10 @@ namespace Evmevan.Harmonograph.Controls
                 // AddTab always puts exactly one control on the page, so index 0 is the hosted
                 // control.
                 tabSelected.Controls[0].Dispose();
+                tabSelected.Dispose();
 
                 AdjustNewTabButton();
+                FireTabClosedEvent(EventArgs.Empty);
 
                 return true;
             }
@@ -145,7 +147,11 @@ namespace Evmevan.Harmonograph.Controls
             {
                 //Remove the first tab, or the second one if the first is the selected tab
                 int removeAt = tabDocuments.TabPages[0] != tabSelected ? 0 : 1;
+                TabPage tabRemoved = tabDocuments.TabPages[removeAt];
                 tabDocuments.TabPages.RemoveAt(removeAt);
+                // Disposing the page disposes the document it hosts.
+                tabRemoved.Dispose();
+                FireTabClosedEvent(EventArgs.Empty);
             }
 
             AdjustNewTabButton();

@@ -92,7 +92,7 @@ namespace Evmevan.Harmonograph.Controls
         {
             try
             {
-                using (FileStream stream = new FileStream(filePath, FileMode.Open))
+                using (FileStream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                 {
                     DataContractSerializer serializer = new DataContractSerializer(typeof(HarmonographModel));
                     HarmonographModel model = (HarmonographModel)serializer.ReadObject(stream);

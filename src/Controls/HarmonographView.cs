@@ -19,6 +19,9 @@ namespace Evmevan.Harmonograph.Controls
 
 		private PointF? prevPoint;
 
+		// The worker draws into BufferImage while the UI thread paints it, so both take this lock.
+		private readonly object bufferLock = new object();
+
 		private BackgroundWorker drawingWorker;
 
 		private Bitmap bufferImage;
@@ -62,32 +65,39 @@ public Harmonograph2DGenerator Algorithm {
 
 		protected override void OnPaint(PaintEventArgs pe)
 		{
-			base.OnPaint(pe);
+			lock (bufferLock) base.OnPaint(pe);
 
 			if (Model.Visualization.ShowRotation == true)
 			{
 				// Clipping to the buffer keeps the rotation marker inside the drawn image when the
 				// control is larger.
-				pe.Graphics.SetClip(new Rectangle(0,0,this.BufferImage.Width, this.BufferImage.Height));
+				lock (bufferLock) pe.Graphics.SetClip(new Rectangle(0,0,this.BufferImage.Width, this.BufferImage.Height));
 				
 				pe.Graphics.TranslateTransform(center.X, center.Y);
 				pe.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
 				Pen pen = new Pen(Color.Blue, 4);
 
                 DrawRotation(Algorithm, pe.Graphics, pen);
+				pen.Dispose();
 			}
 
 			if (Model.Visualization.ShowPen == true && prevPoint != null)
 			{
+				// The pen's point is centred on the origin like the drawing; the rotation branch has
+				// already moved the origin to the centre.
+				if (Model.Visualization.ShowRotation != true) pe.Graphics.TranslateTransform(center.X, center.Y);
 				pe.Graphics.FillEllipse(Brushes.Red, prevPoint.Value.X - 4, prevPoint.Value.Y - 4, 8, 8);
 			}
 		}
 
 		public void Reset()
 		{
-			if ( this.IsDrawing )
+			if ( this.IsDrawing || this.drawingWorker.IsBusy )
 			{
                 this.StopDrawing();
+				// The worker must end before its bitmap is disposed, and it needs the UI thread for
+				// its status calls while it ends.
+				while (this.drawingWorker.IsBusy) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
 			}
 
 			if ( this.BufferImage != null ) this.BufferImage.Dispose();
@@ -104,12 +114,14 @@ public Harmonograph2DGenerator Algorithm {
 
 			Graphics g = Graphics.FromImage(this.BufferImage);
 			g.Clear(this.Model.Graphics.BackColor);
+			g.Dispose();
 
 			// The centre must be recomputed after the buffer is recreated, since both drawing and
 			// the rotation marker translate by it.
 			center = new PointF(this.BufferImage.Width / 2f, this.BufferImage.Height / 2f);
 
 			this.Image = this.BufferImage;
+			this.prevPoint = null;
 
 			this.Algorithm.Reset();
 
@@ -117,7 +129,7 @@ public Harmonograph2DGenerator Algorithm {
 
 		public void StartDrawing()
 		{
-			if ( IsDrawing == false )
+			if ( IsDrawing == false && drawingWorker.IsBusy == false )
 			{
 				abort = false;
 				drawingWorker.RunWorkerAsync();
@@ -144,7 +156,7 @@ public Harmonograph2DGenerator Algorithm {
 		public void DrawStep()
 		{
 
-			if ( IsDrawing == false )
+			if ( IsDrawing == false && drawingWorker.IsBusy == false )
 			{
 				abort = false;
 				DrawGraph(true);
@@ -184,7 +196,8 @@ public Harmonograph2DGenerator Algorithm {
             SolidBrush brush = new SolidBrush(penColor);
             Pen pen = new Pen(brush, Model.Graphics.PenWidth); 
 
-			PointF? prevPoint = null;
+			// A step or a restart goes on from the last point drawn; Reset clears it.
+			PointF? prevPoint = this.prevPoint;
 			bool finished = false;
 			int count = 0;
 		
@@ -195,6 +208,8 @@ public Harmonograph2DGenerator Algorithm {
 				if(abort == true)
 				{
 					SetStatus("Drawing Stopped. " + (int)Algorithm.PercentComplete + "%");
+					this.prevPoint = prevPoint;
+					g.Dispose(); brush.Dispose(); pen.Dispose();
 					IsDrawing = false;
                     
 					return;
@@ -227,10 +242,13 @@ public Harmonograph2DGenerator Algorithm {
                         }
                         
 
+                        lock (bufferLock)
+                        {
                         if (Model.Graphics.DrawPoints == true)
                             g.FillEllipse(brush, prevPoint.Value.X, prevPoint.Value.Y, pen.Width, pen.Width);
                         else
                             g.DrawLine(pen, this.prevPoint.Value, prevPoint.Value);
+                        }
 					}
 				}
 				else
@@ -251,6 +269,8 @@ public Harmonograph2DGenerator Algorithm {
 						this.DrawBlock();
 						if (step == true)
 						{
+							this.prevPoint = prevPoint;
+							g.Dispose(); brush.Dispose(); pen.Dispose();
 							IsDrawing = false;
 							return;
 						}
@@ -265,6 +285,7 @@ public Harmonograph2DGenerator Algorithm {
 			
 			}
 
+			g.Dispose(); brush.Dispose(); pen.Dispose();
 			SetProgress(0, Algorithm.Time);
 			SetStatus("Ready");
 

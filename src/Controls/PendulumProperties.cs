@@ -405,10 +405,10 @@ namespace Evmevan.Harmonograph.Controls
             {
                 case PendulumTypes.PenAlpha:
                     pnlOpacity.Visible = true;
-                    // The track bars run 0 to 100, so an alpha outside 0..1 throws here. The cast
-                    // truncates: 0.257 shows as 25 and saves back as 0.25.
-                    this.tbOpacity1.Value = (int)(Model.PenAlphas[0] * 100);
-                    this.tbOpacity2.Value = (int)(Model.PenAlphas[1] * 100);
+                    // The track bars run 0 to 100, so an alpha outside 0..1 throws here. The value is
+                    // rounded, so 0.29 shows as 29 and 0.257 as 26, and saves back as 0.26.
+                    this.tbOpacity1.Value = (int)System.Math.Round(Model.PenAlphas[0] * 100);
+                    this.tbOpacity2.Value = (int)System.Math.Round(Model.PenAlphas[1] * 100);
                     break;
                 case PendulumTypes.PenColor:
                     pnlColors.Visible = true;

@@ -1,5 +1,7 @@
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Evmevan.Harmonograph.Controls;
 using Evmevan.Harmonograph.Forms;
@@ -32,7 +34,14 @@ namespace Evmevan.Harmonograph.Tests
             source.SaveXml(path);
 
             HarmonographPanel target = new HarmonographPanel();
-            target.LoadFile(path);
+            // Another reader holds the file, so a load that asks for write access is refused. The
+            // timer closes the MessageBox a refused load shows, so the test fails instead of waiting.
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+            using (Timer closer = new Timer { Interval = 2000, Enabled = true })
+            {
+                closer.Tick += delegate { foreach (Form open in Application.OpenForms) if (open.Modal) { open.Close(); break; } };
+                target.LoadFile(path);
+            }
             HarmonographModel loaded = Find<HarmonographView>(target, "view").Model;
             Assert.Equal(path, target.FilePath);
             target.SaveXml(again);
@@ -80,7 +89,45 @@ namespace Evmevan.Harmonograph.Tests
         }
 
         [Fact]
-        public void NewMenuAddsATabAndCloseKeepsTheLast()
+        public void ResetWhileDrawingRestartsAndThePenMarkerSitsOnThePoint()
+        {
+            using (Form form = new Form())
+            {
+                HarmonographPanel panel = new HarmonographPanel();
+                form.Controls.Add(panel);
+                form.Show();
+                HarmonographView view = Find<HarmonographView>(panel, "view");
+
+                // A second Start while the worker starts is ignored, and a Reset while it draws
+                // waits for it, so the next Start draws the figure to its end.
+                panel.Reset();
+                panel.StartDrawing();
+                panel.StartDrawing();
+                while (!view.IsDrawing)
+                    Application.DoEvents();
+                panel.Reset();
+                panel.StartDrawing();
+                Stopwatch watch = Stopwatch.StartNew();
+                while ((view.IsDrawing || view.Algorithm.PercentComplete < 100) && watch.ElapsedMilliseconds < 10000)
+                    Application.DoEvents();
+                Assert.Equal(100, view.Algorithm.PercentComplete);
+
+                // With X and Y off the pen stays at the origin, which is drawn at the centre.
+                view.Model.Pendulums[0].Disabled = true;
+                view.Model.Pendulums[1].Disabled = true;
+                view.Model.Visualization.ShowPen = true;
+                panel.Reset();
+                panel.DrawBlock();
+                using (Bitmap shown = new Bitmap(view.Width, view.Height))
+                {
+                    view.DrawToBitmap(shown, new Rectangle(0, 0, view.Width, view.Height));
+                    Assert.Equal(Color.Red.ToArgb(), shown.GetPixel(view.Width / 2, view.Height / 2).ToArgb());
+                }
+            }
+        }
+
+        [Fact]
+        public void NewMenuAddsATabAndClosingDisposesTabsAndKeepsTheLast()
         {
             using (MainForm form = new MainForm())
             {
@@ -92,10 +139,23 @@ namespace Evmevan.Harmonograph.Tests
                 Assert.Equal(2, tabs.TabPages.Count);
                 Assert.Equal("New 1", tabs.SelectedTab.Text);
 
+                int closed = 0;
+                tabs.TabClosed += delegate { closed++; };
+                Control other = tabs.TabPages[0].Controls[0];
+                file["miNew"].PerformClick();
+                ((ToolStripMenuItem)typeof(DocumentsTabControl).GetField("miCloseOtherTabs", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tabs)).PerformClick();
+                Assert.Single(tabs.TabPages);
+                Assert.True(other.IsDisposed);
+                Assert.Equal(2, closed);
+
+                file["miNew"].PerformClick();
+                TabPage page = tabs.SelectedTab;
                 file["miClose"].PerformClick();
                 file["miClose"].PerformClick();
                 Assert.Single(tabs.TabPages);
-                Assert.Equal("New 0", tabs.SelectedTab.Text);
+                Assert.Equal("New 2", tabs.SelectedTab.Text);
+                Assert.True(page.IsDisposed);
+                Assert.Equal(3, closed);
             }
         }
     }
