@@ -97,7 +97,11 @@ public Harmonograph2DGenerator Algorithm {
                 this.StopDrawing();
 				// The worker must end before its bitmap is disposed, and it needs the UI thread for
 				// its status calls while it ends.
-				while (this.drawingWorker.IsBusy) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+				while (this.drawingWorker.IsBusy)
+				{
+					Application.DoEvents();
+					System.Threading.Thread.Sleep(10);
+				}
 			}
 
 			if ( this.BufferImage != null ) this.BufferImage.Dispose();
@@ -209,7 +213,9 @@ public Harmonograph2DGenerator Algorithm {
 				{
 					SetStatus("Drawing Stopped. " + (int)Algorithm.PercentComplete + "%");
 					this.prevPoint = prevPoint;
-					g.Dispose(); brush.Dispose(); pen.Dispose();
+					g.Dispose();
+					brush.Dispose();
+					pen.Dispose();
 					IsDrawing = false;
                     
 					return;
@@ -270,7 +276,9 @@ public Harmonograph2DGenerator Algorithm {
 						if (step == true)
 						{
 							this.prevPoint = prevPoint;
-							g.Dispose(); brush.Dispose(); pen.Dispose();
+							g.Dispose();
+							brush.Dispose();
+							pen.Dispose();
 							IsDrawing = false;
 							return;
 						}
@@ -285,7 +293,9 @@ public Harmonograph2DGenerator Algorithm {
 			
 			}
 
-			g.Dispose(); brush.Dispose(); pen.Dispose();
+			g.Dispose();
+			brush.Dispose();
+			pen.Dispose();
 			SetProgress(0, Algorithm.Time);
 			SetStatus("Ready");
 
