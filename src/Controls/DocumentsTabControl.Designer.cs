@@ -74,7 +74,7 @@ namespace Evmevan.Harmonograph.Controls
             this.tabDocuments.SelectedIndex = 0;
             this.tabDocuments.Size = new System.Drawing.Size(494, 309);
             this.tabDocuments.TabIndex = 4;
-            this.tabDocuments.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tabBrowsers_MouseDown);
+            this.tabDocuments.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tabDocuments_MouseDown);
             // 
             // imageList1
             // 

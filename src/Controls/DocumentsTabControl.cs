@@ -112,7 +112,7 @@ namespace Evmevan.Harmonograph.Controls
             FireNewTabClickedEvent(e);
         }
 
-        private void tabBrowsers_MouseDown(object sender, MouseEventArgs e)
+        private void tabDocuments_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
