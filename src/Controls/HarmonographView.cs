@@ -201,7 +201,7 @@ public Harmonograph2DGenerator Algorithm {
             Pen pen = new Pen(brush, Model.Graphics.PenWidth); 
 
 			// A step or a restart goes on from the last point drawn; Reset clears it.
-			PointF? prevPoint = this.prevPoint;
+			PointF? nextPoint = this.prevPoint;
 			bool finished = false;
 			int count = 0;
 		
@@ -212,7 +212,7 @@ public Harmonograph2DGenerator Algorithm {
 				if(abort == true)
 				{
 					SetStatus("Drawing Stopped. " + (int)Algorithm.PercentComplete + "%");
-					this.prevPoint = prevPoint;
+					this.prevPoint = nextPoint;
 					g.Dispose();
 					brush.Dispose();
 					pen.Dispose();
@@ -223,13 +223,13 @@ public Harmonograph2DGenerator Algorithm {
 
 				// The field keeps the previous point so OnPaint can show the pen marker, while the
 				// local holds the point just produced; the two differ by one iteration.
-				this.prevPoint = prevPoint;
-				prevPoint = Algorithm.NextPoint();
+				this.prevPoint = nextPoint;
+				nextPoint = Algorithm.NextPoint();
 
-				if ( prevPoint != null )
+				if ( nextPoint != null )
                 {
 					// Get new pen properties
-					if ( this.prevPoint != null && this.prevPoint != prevPoint )
+					if ( this.prevPoint != null && this.prevPoint != nextPoint )
 					{
                         Color? newColor = Algorithm.NextPenColor();
                         float? newWidth = Algorithm.NextPenWidth();
@@ -251,9 +251,9 @@ public Harmonograph2DGenerator Algorithm {
                         lock (bufferLock)
                         {
                         if (Model.Graphics.DrawPoints == true)
-                            g.FillEllipse(brush, prevPoint.Value.X, prevPoint.Value.Y, pen.Width, pen.Width);
+                            g.FillEllipse(brush, nextPoint.Value.X, nextPoint.Value.Y, pen.Width, pen.Width);
                         else
-                            g.DrawLine(pen, this.prevPoint.Value, prevPoint.Value);
+                            g.DrawLine(pen, this.prevPoint.Value, nextPoint.Value);
                         }
 					}
 				}
@@ -275,7 +275,7 @@ public Harmonograph2DGenerator Algorithm {
 						this.DrawBlock();
 						if (step == true)
 						{
-							this.prevPoint = prevPoint;
+							this.prevPoint = nextPoint;
 							g.Dispose();
 							brush.Dispose();
 							pen.Dispose();
