@@ -34,7 +34,7 @@ public Bitmap BufferImage {
 }
 		private bool isDrawing;
 /// <summary>
-/// True if a voice is currently being rendered
+/// True while the worker or a step is drawing the graph
 /// </summary>
 public bool IsDrawing {               
 	get { return isDrawing; }                 
