@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Drawing;
-using System.Windows.Forms;
 using Evmevan.Harmonograph.Models;
 
 namespace Evmevan.Harmonograph.Controls
@@ -443,7 +442,7 @@ namespace Evmevan.Harmonograph.Controls
             {
                 case PendulumTypes.PenAlpha:
                     // 75 on the bar saves as 0.75.
-                    Model.PenAlphas = new double[] { (double)this.tbOpacity1.Value / 100.0, (double)this.tbOpacity2.Value /100.0 };
+                    Model.PenAlphas = new double[] { this.tbOpacity1.Value / 100.0, this.tbOpacity2.Value /100.0 };
                     break;
                 case PendulumTypes.PenColor:
                     Model.PenColors = new Color[] { this.clrColor1.Color, this.clrColor2.Color };
