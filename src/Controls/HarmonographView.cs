@@ -250,10 +250,10 @@ public Harmonograph2DGenerator Algorithm {
 
                         lock (bufferLock)
                         {
-                        if (Model.Graphics.DrawPoints == true)
-                            g.FillEllipse(brush, nextPoint.Value.X, nextPoint.Value.Y, pen.Width, pen.Width);
-                        else
-                            g.DrawLine(pen, this.prevPoint.Value, nextPoint.Value);
+                            if (Model.Graphics.DrawPoints == true)
+                                g.FillEllipse(brush, nextPoint.Value.X, nextPoint.Value.Y, pen.Width, pen.Width);
+                            else
+                                g.DrawLine(pen, this.prevPoint.Value, nextPoint.Value);
                         }
 					}
 				}
